@@ -1,5 +1,9 @@
+extern alias RenteVia;
+using System;
+using System.Linq;
 using System.Net;
 using Xunit;
+using IPNetwork = RenteVia::System.Net.IPNetwork;
 
 namespace RenteVia.Tests
 {
@@ -36,6 +40,38 @@ namespace RenteVia.Tests
             byte cidr;
             Assert.True(CidrGuess.ClassLess.TryGuessCidr(ip, out cidr));
             Assert.Equal(expected, cidr);
+        }
+
+        [Fact]
+        public void NetworkListsItsAddressesAgainOnEveryPass()
+        {
+            var network = new IPNetwork(IPAddress.Parse("192.0.2.5"), 29);
+            var all = network.ListIPAddress(FilterEnum.All);
+            var usable = network.ListIPAddress(FilterEnum.Usable);
+            Assert.Equal(8, (int)all.Count);
+            Assert.Equal("192.0.2.0", all[0].ToString());
+            Assert.Equal("192.0.2.7", all[7].ToString());
+            var first = usable.Select(a => a.ToString()).ToList();
+            Assert.Equal(new[] { "192.0.2.1", "192.0.2.2", "192.0.2.3", "192.0.2.4", "192.0.2.5", "192.0.2.6" }, first);
+            var second = usable.Select(a => a.ToString()).ToList();
+            Assert.Equal(first, second);
+        }
+
+        [Fact]
+        public void UsableOfASingleAddressIsEmptyAndIndexingPastTheEndThrows()
+        {
+            var single = new IPNetwork(IPAddress.Parse("192.0.2.5"), 32).ListIPAddress(FilterEnum.Usable);
+            Assert.Equal(0, (int)single.Count);
+            Assert.Empty(single);
+            var all = new IPNetwork(IPAddress.Parse("192.0.2.0"), 30).ListIPAddress(FilterEnum.All);
+            Assert.Throws<ArgumentOutOfRangeException>(() => all[all.Count]);
+        }
+
+        [Fact]
+        public void IPv6NetworkListsItsAddresses()
+        {
+            var addresses = new IPNetwork(IPAddress.Parse("2001:db8::7"), 126).ListIPAddress(FilterEnum.All);
+            Assert.Equal(new[] { "2001:db8::4", "2001:db8::5", "2001:db8::6", "2001:db8::7" }, addresses.Select(a => a.ToString()));
         }
     }
 }

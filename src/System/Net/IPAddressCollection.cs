@@ -12,8 +12,8 @@ namespace System.Net
     public class IPAddressCollection : System.Collections.Generic.IEnumerable<IPAddress>, System.Collections.IEnumerable, System.Collections.Generic.IEnumerator<IPAddress>, System.Collections.IEnumerator, IDisposable
     {
         /// <summary>
-        /// The collection is also its own enumerator. GetEnumerator returns this, so every foreach
-        /// over one instance shares one cursor.
+        /// The collection is also its own enumerator. GetEnumerator returns a new instance, so every
+        /// foreach over one collection has its own cursor and starts at the first address.
         /// </summary>
         readonly private IPNetwork _ipnetwork;
         private BigInteger _enumerator;
@@ -69,7 +69,7 @@ namespace System.Net
 
         System.Collections.Generic.IEnumerator<IPAddress> System.Collections.Generic.IEnumerable<IPAddress>.GetEnumerator()
         {
-            return this;
+            return new IPAddressCollection(_ipnetwork, _filter);
         }
 
         #endregion
@@ -78,7 +78,7 @@ namespace System.Net
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
         {
-            return this;
+            return new IPAddressCollection(_ipnetwork, _filter);
         }
 
         #endregion
@@ -115,7 +115,7 @@ namespace System.Net
 
         public bool MoveNext()
         {
-            // Does not wrap at the end. A second pass over the same instance needs Reset first.
+            // Does not wrap at the end. A second pass asks GetEnumerator for a new cursor.
             _enumerator++;
             if (_enumerator >= this.Count)
                 return false;

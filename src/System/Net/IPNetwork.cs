@@ -56,6 +56,13 @@ namespace System.Net
             return new IPNetworkCollection(_network, cidr, _addressFamily);
         }
         /// <summary>
+        /// The addresses of the network that the filter lets through.
+        /// </summary>
+        public IPAddressCollection ListIPAddress(FilterEnum filter)
+        {
+            return new IPAddressCollection(this, filter);
+        }
+        /// <summary>
         /// The address as an unsigned number.
         /// </summary>
         public static BigInteger ToBigInteger(IPAddress ipaddress)
