@@ -74,7 +74,7 @@ namespace RenteVia.Cluster
         public class ConfigPreferences : ClusterConfig
         {
             private string _virtualSwitchType;
-            private string _distributeSwitchVersion;
+            private string _distributedSwitchVersion;
             private string _distributedSwitchUsage;
             private bool _multiNicVmotion;
             public string VirtualSwitchType
@@ -95,7 +95,7 @@ namespace RenteVia.Cluster
             {
                 get
                 {
-                    return _distributeSwitchVersion;
+                    return _distributedSwitchVersion;
                 }
             }
             public bool MultiNicVMotion
@@ -114,7 +114,7 @@ namespace RenteVia.Cluster
                 : base(DrsEnabled, HaEnabled)
             {
                 _virtualSwitchType = VirtualSwitchType;
-                _distributeSwitchVersion = DistributedSwitchVersion;
+                _distributedSwitchVersion = DistributedSwitchVersion;
                 _distributedSwitchUsage = DistributedSwitchUsage;
                 _multiNicVmotion = MultiNicVMotion;
             }
