@@ -162,7 +162,7 @@ namespace RenteVia.Cluster
             string ret = string.Format("{0}", _ip);
 
             if (_hostname != null) ret += string.Format(" ({0})", _hostname);
-            return string.Format("{0}", ret);
+            return ret;
         }
     }
 }
